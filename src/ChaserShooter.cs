@@ -1,0 +1,185 @@
+using Boo.Lang;
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Chasing enemy that lunges at the player on a timer and fires while its Enabler trigger reports
+/// Cont.
+/// </summary>
+[Serializable]
+public class ChaserShooter : MonoBehaviour
+{
+	public int HitPoints;
+
+	public bool BombHit;
+
+	public double nextTicBomb;
+
+	public double bombRate;
+
+	public GameObject player;
+
+	public double Decay;
+
+	public double boomTime;
+
+	public bool HIT;
+
+	public GameObject BOOM;
+
+	public GameObject Enabler;
+
+	public double Delay;
+
+	public double launch;
+
+	public double moveSpeed;
+
+	public int Value;
+
+	public GameObject ScoreHolder;
+
+	public float Rand;
+
+	public int RandValue;
+
+	public int MinAngle;
+
+	public int MaxAngle;
+
+	public double NextFire;
+
+	public double FireRate;
+
+	public GameObject projectile;
+
+	public GameObject pos;
+
+	public GameObject EXP;
+
+    public ChaserShooter()
+	{
+		this.HitPoints = 3;
+		this.bombRate = 0.25f;
+		this.Decay = (double)3;
+		this.Delay = (double)8;
+		this.moveSpeed = (double)1000;
+		this.Value = 100;
+		this.MinAngle = -30;
+		this.MaxAngle = 30;
+		this.FireRate = (double)0.1f;
+	}
+
+    public virtual void Update()
+    {
+        bool p = true;
+        // Enabler must carry a Trigger component; the cast fails otherwise.
+        Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
+        // While the trigger is inactive the self-destruct time keeps sliding forward, so the Decay
+        // countdown of 3 seconds only starts once Cont turns true.
+        if (!a.Cont)
+            boomTime = (double)(Time.time + Decay);
+        else if (!(boomTime > (double)Time.time))
+            UnityEngine.Object.Destroy(gameObject);
+        if (a.Cont == p)
+        {
+            // Clamps the local height to 0 while active, so the enemy never rises above the plane.
+            if (!(transform.localPosition.y <= (double)0))
+            {
+                int d = (int)0;
+                Vector3 e = transform.localPosition;
+                float g;
+                e.y = (float)(g = (float)d);
+                Vector3 h;
+                transform.localPosition = h = e;
+            }
+        }
+        // Lunges happen at most once per Delay seconds; with Delay 8, a lunge at 10s allows the
+        // next at 18s.
+        if (!(Time.time < (double)launch))
+        {
+            if (a.Cont == p)
+            {
+                // The old velocity is zeroed first so each lunge starts from rest instead of
+                // adding to the last one.
+                rigidbody.velocity = rigidbody.velocity.normalized * (float)0;
+                ((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled = false;
+                // The int overload of Range excludes the max, so the angle is -30 to 29 with the
+                // defaults; the coin flip below may then negate it.
+                Rand = UnityEngine.Random.Range((int)MinAngle, (int)MaxAngle);
+                RandValue = UnityEngine.Random.Range((int)0, (int)2);
+                if ((double)RandValue >= 1)
+                    Rand *= (float)-1;
+                transform.Rotate((float)0, (float)Rand, (float)0);
+                rigidbody.AddRelativeForce(UnityEngine.Vector3.forward * (float)moveSpeed);
+                launch = (double)(Time.time + Delay);
+            }
+        }
+        // LookAt was disabled during the lunge setup so the random turn is not overwritten; it is
+        // re-enabled in the same frame.
+        if (!((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled)
+            ((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled = true;
+        if (!(NextFire > (double)Time.time))
+        {
+            if (a.Cont == p)
+            {
+                // FireRate 0.1 allows at most ten shots per second, limited further by the frame
+                // rate.
+                NextFire = (double)(Time.time + FireRate);
+                UnityEngine.Object.Instantiate(projectile, pos.transform.position, pos.transform.rotation);
+            }
+        }
+        WeaponDamage b;
+        Stats c;
+        // The player reference must carry a WeaponDamage component before any damage is read.
+        b = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
+        // The score is awarded in the frame HitPoints reaches zero or below; Destroy takes effect
+        // at the end of the frame.
+        if (HitPoints <= 0)
+        {
+            UnityEngine.Object.Instantiate(BOOM, gameObject.transform.position, EXP.transform.rotation);
+            ScoreHolder = (GameObject)GameObject.Find("ScoreController");
+            c = (Stats)ScoreHolder.GetComponent(typeof(Stats));
+            c.score = c.score + Value;
+            c.scoreChange = c.scoreChange + Value;
+            UnityEngine.Object.Destroy(gameObject);
+        }
+        if (BombHit == p)
+        {
+            // Bomb damage ticks at most every bombRate seconds, 0.25 by default, however many
+            // frames report a hit.
+            if (!(Time.time <= (double)nextTicBomb))
+            {
+                nextTicBomb = (double)(Time.time + bombRate);
+                HitPoints -= b.BombDam;
+            }
+        }
+        // BombHit is cleared every frame, so the bomb must set it again each frame to keep dealing
+        // damage.
+        if (BombHit == p)
+            BombHit = false;
+    }
+
+    public virtual void GotHit1()
+    {
+        WeaponDamage a = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
+        HitPoints -= a.ShotDam;
+    }
+
+    /// <summary>
+    /// Touching the player flags a hit and removes this enemy without awarding points.
+    /// </summary>
+    public virtual void OnTriggerEnter(Collider col)
+    {
+        if (((Player)col.GetComponent(typeof(Player))) != null)
+        {
+            Player a = (Player)col.GetComponent(typeof(Player));
+            a.GotHit = true;
+            UnityEngine.Object.Destroy((GameObject)gameObject);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

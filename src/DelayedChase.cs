@@ -1,0 +1,53 @@
+using Boo.Lang;
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Moves in timed lunges toward the player while the Enabler trigger is active.
+/// </summary>
+[Serializable]
+public class DelayedChase : MonoBehaviour
+{
+	public double Delay;
+
+	public double launch;
+
+	public double moveSpeed;
+
+	public GameObject Enabler;
+
+    public DelayedChase()
+	{
+		this.Delay = (double)8;
+		this.moveSpeed = (double)1000;
+	}
+
+    public virtual void Awake()
+    {
+    }
+
+    public virtual void Update()
+    {
+        bool d = true;
+        Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
+        if (!((double)Time.time < (double)launch))
+        {
+            if (a.Cont == d)
+            {
+                // Velocity is reset so each lunge begins from rest; LookAt is turned off here and
+                // back on below in the same frame.
+                rigidbody.velocity = rigidbody.velocity.normalized * (float)0;
+                ((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled = false;
+                rigidbody.AddRelativeForce(UnityEngine.Vector3.forward * (float)moveSpeed);
+                // Next lunge no earlier than Delay seconds later, 8 by default.
+                launch = (double)(Time.time + Delay);
+            }
+        }
+        if (!((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled)
+            ((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled = true;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

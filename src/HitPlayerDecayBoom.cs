@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shot that spawns BOOM after Decay seconds; a Bomb removes it with no points and no explosion.
+/// </summary>
+[Serializable]
+public class HitPlayerDecayBoom : MonoBehaviour
+{
+	public double Decay;
+
+	public double boomTime;
+
+	public bool HIT;
+
+	public GameObject BOOM;
+
+    public HitPlayerDecayBoom()
+	{
+		this.Decay = (double)3;
+	}
+
+    public virtual void Awake()
+    {
+        // The timer runs from creation; Decay changed after Awake has no effect.
+        boomTime = (double)(Time.time + Decay);
+    }
+
+    public virtual void Update()
+    {
+        // Explodes on the first frame where Time.time reaches boomTime.
+        if (!(boomTime > (double)Time.time))
+        {
+            UnityEngine.Object.Instantiate(BOOM, gameObject.transform.position, gameObject.transform.rotation);
+            UnityEngine.Object.Destroy(gameObject);
+        }
+    }
+
+    public virtual void OnTriggerEnter(Collider col)
+    {
+        if (((Player)col.GetComponent(typeof(Player))) != null)
+        {
+            Player a = (Player)col.GetComponent(typeof(Player));
+            a.GotHit = true;
+            UnityEngine.Object.Destroy(gameObject);
+        }
+        else if (((Bomb)col.GetComponent(typeof(Bomb))) != null)
+        {
+            UnityEngine.Object.Destroy(gameObject);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

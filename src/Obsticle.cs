@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Static hazard that flags a player hit on contact and is never removed.
+/// </summary>
+[Serializable]
+public class Obsticle : MonoBehaviour
+{
+    public Obsticle()
+	{
+	}
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void OnTriggerEnter(Collider col)
+    {
+        if (((Player)col.GetComponent(typeof(Player))) != null)
+        {
+            Player a = (Player)col.GetComponent(typeof(Player));
+            // The obstacle stays, so every new trigger entry by the player flags another hit.
+            a.GotHit = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,169 @@
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using System;
+
+using UnityEngine;
+
+/// <summary>
+/// Turret that fires six shots at once, self-destructs Decay seconds after activation and awards
+/// Value when killed.
+/// </summary>
+[Serializable]
+public class PulseShoot : MonoBehaviour
+{
+	public int HitPoints;
+
+	public bool OnFire;
+
+	public double nextTicFire;
+
+	public double burnRate;
+
+	public bool BombHit;
+
+	public double nextTicBomb;
+
+	public double bombRate;
+
+	public GameObject player;
+
+	public GameObject Enabler;
+
+	public double NextFire;
+
+	public double FireRate;
+
+	public GameObject projectile;
+
+	public GameObject pos1;
+
+	public GameObject pos2;
+
+	public GameObject pos3;
+
+	public GameObject pos4;
+
+	public GameObject pos5;
+
+	public GameObject pos6;
+
+	public double Decay;
+
+	public double boomTime;
+
+	public int Value;
+
+	public GameObject ScoreHolder;
+
+	public GameObject BOOM;
+
+	public GameObject EXP;
+
+    public PulseShoot()
+	{
+		this.HitPoints = 3;
+		this.burnRate = 0.5f;
+		this.bombRate = 0.25f;
+		this.FireRate = (double)0.1f;
+		this.Decay = (double)3;
+		this.Value = 100;
+	}
+
+    public virtual void Update()
+    {
+        bool m = true;
+        Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
+        // While inactive the self-destruct time keeps moving ahead; it counts down only while Cont
+        // stays true.
+        if (!a.Cont)
+            boomTime = (double)(Time.time + Decay);
+        else if (!(boomTime > (double)Time.time))
+            UnityEngine.Object.Destroy(gameObject);
+        if (a.Cont == m)
+        {
+            // Local height is clamped down to 2, so the object never sits above y = 2.
+            if (!(transform.localPosition.y <= (double)2))
+            {
+                int c = (int)2;
+                Vector3 d = transform.localPosition;
+                float f;
+                d.y = (float)(f = (float)c);
+                Vector3 g;
+                transform.localPosition = g = d;
+            }
+        }
+        Stats b;
+        // Points go to both score and scoreChange; Value defaults to 100.
+        if (HitPoints <= 0)
+        {
+            // The explosion uses EXP's rotation, so EXP must be assigned even though it is not
+            // spawned.
+            UnityEngine.Object.Instantiate(BOOM, gameObject.transform.position, EXP.transform.rotation);
+            ScoreHolder = (GameObject)GameObject.Find("ScoreController");
+            b = (Stats)ScoreHolder.GetComponent(typeof(Stats));
+            b.score = b.score + Value;
+            b.scoreChange = b.scoreChange + Value;
+            UnityEngine.Object.Destroy(gameObject);
+        }
+        // Each volley spawns six projectiles, up to ten volleys per second with FireRate 0.1.
+        if (!(NextFire > (double)Time.time))
+        {
+            if (a.Cont == m)
+            {
+                // pos1 to pos6 must all be assigned or the volley fails partway.
+                NextFire = (double)(Time.time + FireRate);
+                UnityEngine.Object.Instantiate(projectile, pos1.transform.position, pos1.transform.rotation);
+                UnityEngine.Object.Instantiate(projectile, pos2.transform.position, pos2.transform.rotation);
+                UnityEngine.Object.Instantiate(projectile, pos3.transform.position, pos3.transform.rotation);
+                UnityEngine.Object.Instantiate(projectile, pos4.transform.position, pos4.transform.rotation);
+                UnityEngine.Object.Instantiate(projectile, pos5.transform.position, pos5.transform.rotation);
+                UnityEngine.Object.Instantiate(projectile, pos6.transform.position, pos6.transform.rotation);
+            }
+        }
+        if (OnFire == m)
+        {
+            // Burn damage every burnRate, 0.5 seconds, while OnFire keeps being set.
+            if (!(Time.time <= (double)nextTicFire))
+            {
+                nextTicFire = (double)(Time.time + burnRate);
+                GotHit2();
+            }
+        }
+        if (OnFire == m)
+            OnFire = false;
+        if (BombHit == m)
+        {
+            if (!(Time.time <= (double)nextTicBomb))
+            {
+                nextTicBomb = (double)(Time.time + bombRate);
+                GotHit3();
+            }
+        }
+        // Bomb flag is cleared each frame; a held bomb contact deals damage every 0.25 seconds.
+        if (BombHit == m)
+            BombHit = false;
+    }
+
+    public virtual void GotHit1()
+    {
+        WeaponDamage a = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
+        HitPoints -= a.ShotDam;
+    }
+
+    public virtual void GotHit2()
+    {
+        WeaponDamage a = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
+        // flameDam is resolved by name at run time, not at compile time.
+        HitPoints = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", (object)HitPoints, (object)UnityScript.Lang.UnityRuntimeServices.GetProperty((object)a, "flameDam")));
+    }
+
+    public virtual void GotHit3()
+    {
+        WeaponDamage a = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
+        HitPoints -= a.BombDam;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Fires one projectile per fireRate seconds while Enabler is active and Disabler is not.
+/// </summary>
+[Serializable]
+public class SimpleEmiter : MonoBehaviour
+{
+	public GameObject pos1;
+
+	public double nextFire;
+
+	public double fireRate;
+
+	public GameObject projectile1;
+
+	public GameObject Enabler;
+
+	public GameObject Disabler;
+
+    public SimpleEmiter()
+	{
+		this.fireRate = (double)1;
+	}
+
+    public virtual void Update()
+    {
+        bool c = true;
+        Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
+        // Both Enabler and Disabler must carry a Trigger component.
+        Trigger b = (Trigger)Disabler.GetComponent(typeof(Trigger));
+        // nextFire advances only when a shot is fired, so the first shot after enabling comes at
+        // once.
+        if (!(Time.time <= (double)nextFire))
+        {
+            if (a.Cont == c)
+            {
+                // Disabler overrides Enabler; once its Cont is true, firing stops.
+                if (!b.Cont)
+                {
+                    nextFire = (double)(Time.time + fireRate);
+                    UnityEngine.Object.Instantiate(projectile1, pos1.transform.position, pos1.transform.rotation);
+                }
+            }
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
