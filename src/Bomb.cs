@@ -72,6 +72,12 @@ public class Bomb : MonoBehaviour {
 			
 			BossControls3 Scr = (BossControls3)col.GetComponent (typeof(BossControls3));
 			Scr.BombHit = true;
+		} else if (col.GetComponent (typeof(Asteroid)) != null) {
+			Asteroid Scr = (Asteroid)col.GetComponent (typeof(Asteroid));
+			Scr.BombHit = true;
+		} else if (col.GetComponent (typeof(Trap)) != null) {
+			Trap Scr = (Trap)col.GetComponent (typeof(Trap));
+			Scr.BombHit = true;
 		}
 	}
 }
