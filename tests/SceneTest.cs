@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -39,6 +41,33 @@ public abstract class SceneTest
 	protected static GameObject ScoreController()
 	{
 		return Make("ScoreController", 100, 100, 0.5f, typeof(Stats), typeof(ScoreWriter));
+	}
+
+	/// <summary>A Trigger at (0, 0, z): the ship, at the origin unless moved, wakes the one at z 0 in the first frame.</summary>
+	protected static GameObject Enabler(float z = 0)
+	{
+		return Make("Enabler", 0, z, 0.5f, typeof(Trigger));
+	}
+
+	/// <summary>
+	/// An object named Enemy with a rigidbody and the scripts, their empty GameObject fields set as
+	/// a scene would: player the ship, Enabler the given trigger, pos fields the object itself, and
+	/// every other one a prefab named after the field.
+	/// </summary>
+	protected static GameObject Foe(float x, float z, GameObject enabler, params Type[] scripts)
+	{
+		GameObject o = Make("Enemy", x, z, 0.5f, scripts);
+		o.AddComponent<Rigidbody>();
+		foreach (Type t in scripts)
+			foreach (FieldInfo f in t.GetFields())
+				if (f.FieldType == typeof(GameObject) && f.GetValue(o.GetComponent(t)) == null)
+					f.SetValue(o.GetComponent(t), f.Name == "player" ? GameObject.Find("Player") : f.Name == "Enabler" ? enabler : f.Name.StartsWith("pos") ? o : Host.Prefab(f.Name));
+		return o;
+	}
+
+	protected static T Foe<T>(float x, float z, GameObject enabler, params Type[] scripts) where T : Component
+	{
+		return Foe(x, z, enabler, scripts.Append(typeof(T)).ToArray()).GetComponent<T>();
 	}
 
 	protected static Stats Score { get { return GameObject.Find("ScoreController").GetComponent<Stats>(); } }
