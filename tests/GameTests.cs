@@ -9,7 +9,7 @@ public class GameTests : SceneTest
 	{
 		GameObject ship = Ship();
 		ship.AddComponent<CharacterMoveTranslate>();
-		GameObject enabler = Make("Enabler", 0, 3, 0.5f, typeof(Trigger));
+		GameObject enabler = Enabler(3);
 		SpinningShoot spinner = Make("Spinner", 0, 20, 0.5f, typeof(SpinningShoot)).GetComponent<SpinningShoot>();
 		spinner.Enabler = enabler;
 		spinner.pos = spinner.gameObject;
@@ -104,19 +104,13 @@ public class GameTests : SceneTest
 		sideways.rightLimit = 1;
 		upDown.downLimit = -1;
 		upDown.upLimit = 1;
-		float minX = 0, maxX = 0, minZ = 0, maxZ = 0;
-		for (int frame = 0; frame < 300; frame++) {
-			Run(1 / 60.0);
-			Vector3 at = boss.transform.position;
-			minX = Math.Min(minX, at.x); maxX = Math.Max(maxX, at.x);
-			minZ = Math.Min(minZ, at.z); maxZ = Math.Max(maxZ, at.z);
-		}
+		var range = Sweep(boss.transform, 5);
 		Assert.True(sideways.enabled && upDown.enabled);
 		Assert.Equal(Quaternion.identity, boss.transform.rotation);
-		Assert.InRange(minX, -1.1f, -0.9f);
-		Assert.InRange(maxX, 0.9f, 1.1f);
-		Assert.InRange(minZ, -1.1f, -0.9f);
-		Assert.InRange(maxZ, 0.9f, 1.1f);
+		Near(-1, range.left);
+		Near(1, range.right);
+		Near(-1, range.down);
+		Near(1, range.up);
 		Assert.True(Host.Count("Shot3(Clone)") > 0);
 	}
 }

@@ -43,10 +43,21 @@ public abstract class SceneTest
 		return Make("ScoreController", 100, 100, 0.5f, typeof(Stats), typeof(ScoreWriter));
 	}
 
-	/// <summary>A Trigger at (0, 0, z): the ship, at the origin unless moved, wakes the one at z 0 in the first frame.</summary>
-	protected static GameObject Enabler(float z = 0)
+	/// <summary>A Trigger at (0, 0, z), away from the ship unless it is taken there.</summary>
+	protected static GameObject Enabler(float z = 50)
 	{
 		return Make("Enabler", 0, z, 0.5f, typeof(Trigger));
+	}
+
+	/// <summary>Plays a frame, then takes the ship through the trigger in the next, as flying through it would.</summary>
+	protected static void Enter(GameObject trigger)
+	{
+		Transform ship = GameObject.Find("Player").transform;
+		Vector3 at = ship.position;
+		Run(1 / 60.0);
+		ship.position = trigger.transform.position;
+		Run(1 / 60.0);
+		ship.position = at;
 	}
 
 	/// <summary>
@@ -76,6 +87,23 @@ public abstract class SceneTest
 	{
 		for (int i = 0; i < Math.Round(seconds * 60); i++)
 			Host.Frame(1 / 60f);
+	}
+
+	/// <summary>Plays the seconds and gives the least and greatest x and z that t passed through.</summary>
+	protected static (float left, float right, float down, float up) Sweep(Transform t, double seconds, Action eachFrame = null)
+	{
+		var range = (left: float.MaxValue, right: float.MinValue, down: float.MaxValue, up: float.MinValue);
+		for (int i = 0; i < Math.Round(seconds * 60); i++) {
+			Host.Frame(1 / 60f);
+			range = (Math.Min(range.left, t.position.x), Math.Max(range.right, t.position.x), Math.Min(range.down, t.position.z), Math.Max(range.up, t.position.z));
+			eachFrame?.Invoke();
+		}
+		return range;
+	}
+
+	protected static void Near(double expected, double actual)
+	{
+		Assert.InRange(actual, expected - 0.1, expected + 0.1);
 	}
 
 	protected static void Hold(string key, double seconds)

@@ -127,7 +127,7 @@ public class ShipAndShotTests : SceneTest
 		Ship();
 		ScoreController();
 		Make("Graze", 10, 10, 2, typeof(ClippingHit));
-		Transform foe = Foe(10, 11, Enabler(50), typeof(LookAt), typeof(FindPlayer), hostile).transform;
+		Transform foe = Foe(10, 11, Enabler(), typeof(LookAt), typeof(FindPlayer), hostile).transform;
 		for (int pass = 0; pass < 2; pass++) {
 			foe.position = new Vector3(10, 0, 11);
 			Run(0.1);
@@ -141,7 +141,7 @@ public class ShipAndShotTests : SceneTest
 	public void ABombMarksTheEnemyItOverlapsWhichLosesBombDamEveryBombRate()
 	{
 		Ship().GetComponent<WeaponDamage>().BombDam = 2;
-		Asteroid rock = Foe<Asteroid>(5, 5, Enabler(50), typeof(LookAt), typeof(FindPlayer));
+		Asteroid rock = Foe<Asteroid>(5, 5, Enabler(), typeof(LookAt), typeof(FindPlayer));
 		rock.HitPoints = 20;
 		GameObject bomb = Make("Bomb", 5, 6, 1, typeof(Bomb));
 		Run(1);
