@@ -100,7 +100,7 @@ public class BossControls3 : MonoBehaviour {
 				transform.localPosition = holder;
 			}
 			
-			// forward moves toward negative z and flips once z reaches forwardLimit; that assumes
+			// forward moves toward positive z and flips once z reaches forwardLimit; that assumes
 			// forwardLimit is above backwardLimit.
 			if (transform.localPosition.z >= forwardLimit && forward == yeah) {
 				forward = false; 
@@ -110,18 +110,17 @@ public class BossControls3 : MonoBehaviour {
 			}
 			
 			if (forward == yeah) {
-				transform.Translate (0, 0, (float)(-ForwardSpeed * Time.deltaTime));
+				transform.Translate (0, 0, (float)(ForwardSpeed * Time.deltaTime));
 			} 
 			else if (forward == false) {
-				transform.Translate (0, 0, (float)(BackwardSpeed * Time.deltaTime)); 
+				transform.Translate (0, 0, (float)(-BackwardSpeed * Time.deltaTime)); 
 			}
 			
-			// Bounces between -sideLimit and sideLimit; the flip tests use the opposite sign from
-			// the move.
-			if (transform.localPosition.x >= -sideLimit && Left == yeah) {
+			// Bounces between -sideLimit and sideLimit.
+			if (transform.localPosition.x <= -sideLimit && Left == yeah) {
 				Left = false;
 			} 
-			else if (transform.localPosition.x <= sideLimit && Left == false) {
+			else if (transform.localPosition.x >= sideLimit && Left == false) {
 				Left = true;
 			}
 			

@@ -26,6 +26,9 @@ public class Flame : MonoBehaviour {
 		} else if (col.GetComponent (typeof(Level2Miniboss)) != null) {
 			Level2Miniboss Scr = (Level2Miniboss)col.GetComponent (typeof(Level2Miniboss));
 			Scr.OnFire = true;
+		} else if (col.GetComponent (typeof(SpawnLaunchers)) != null) {
+			SpawnLaunchers Scr = (SpawnLaunchers)col.GetComponent (typeof(SpawnLaunchers));
+			Scr.OnFire = true;
 		}
 	}
 }

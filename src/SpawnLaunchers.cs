@@ -119,6 +119,19 @@ public class SpawnLaunchers : MonoBehaviour {
 		
 		
 		
+		// Flame damage ticks every burnRate seconds while Flame keeps setting OnFire, which is
+		// cleared each frame.
+		if (OnFire == b) {
+			if (Time.time > nextTic) {
+				nextTic = Time.time + burnRate;
+				GotHit2 ();
+			}
+		}
+		
+		if (OnFire == b) {
+			OnFire = false;
+		}
+		
 		// Bomb damage is applied at most once per bombRate seconds, however many frames the bomb
 		// overlaps.
 		if (BombHit == b) {
@@ -374,6 +387,13 @@ public class SpawnLaunchers : MonoBehaviour {
 		
 		
 		
+	}
+	
+	public void GotHit2()
+	{
+		WeaponDamage wep = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
+		
+		HitPoints = HitPoints - wep.flameDam;
 	}
 	
 	public void GotHit3()

@@ -54,10 +54,9 @@ public class BossTests : SceneTest
 		Ship();
 		GameObject enabler = Enabler();
 		BossControls3 boss = Foe<BossControls3>(0, 10, enabler);
-		boss.transform.Rotate(0, 180, 0);
 		boss.forwardLimit = 12;
 		boss.backwardLimit = 8;
-		boss.sideLimit = -2;
+		boss.sideLimit = 2;
 		boss.Laser = Make("Laser", 0, -50, 1);
 		Renderer laser = boss.Laser.AddComponent<Renderer>();
 		boss.pos1 = Make("Gun1", 30, 30, 0.1f);
@@ -80,7 +79,7 @@ public class BossTests : SceneTest
 	}
 
 	[Fact]
-	public void SpawnLaunchersWaitsFiresItsEmittersStaggeredSwitchesSetsByStageAndExplodesAt0()
+	public void SpawnLaunchersWaitsFiresItsEmittersStaggeredSwitchesSetsByStageBurnsAndExplodesAt0()
 	{
 		Ship();
 		GameObject enabler = Enabler();
@@ -103,6 +102,9 @@ public class BossTests : SceneTest
 		Run(3);
 		Assert.Equal(6, Fired(13));
 		Assert.Equal(6, Fired(1));
+		Make("Flame", 0, 20, 1, typeof(Flame));
+		Run(0.9);
+		Assert.Equal(48, boss.HitPoints);
 		boss.HitPoints = 0;
 		Run(1 / 60.0);
 		Assert.Equal(1, Host.Count("BOOM(Clone)") + Host.Count("Enemy"));
