@@ -1,6 +1,4 @@
-using Boo.Lang;
 using System;
-
 using UnityEngine;
 
 /// <summary>

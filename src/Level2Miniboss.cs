@@ -1,10 +1,6 @@
-using Boo.Lang;
 using Boo.Lang.Runtime;
 using System;
-
 using UnityEngine;
-
-using UnityScript.Lang;
 
 /// <summary>
 /// Spinning, firing miniboss whose death raises the enable count on the Boss controller.

@@ -1,7 +1,5 @@
-using Boo.Lang;
 using Boo.Lang.Runtime;
 using System;
-
 using UnityEngine;
 
 /// <summary>
