@@ -60,13 +60,13 @@ public class ChaserShooter : MonoBehaviour
 	{
 		this.HitPoints = 3;
 		this.bombRate = 0.25f;
-		this.Decay = (double)3;
-		this.Delay = (double)8;
-		this.moveSpeed = (double)1000;
+		this.Decay = 3;
+		this.Delay = 8;
+		this.moveSpeed = 1000;
 		this.Value = 100;
 		this.MinAngle = -30;
 		this.MaxAngle = 30;
-		this.FireRate = (double)0.1f;
+		this.FireRate = 0.1f;
 	}
 
     public virtual void Update()
@@ -77,15 +77,15 @@ public class ChaserShooter : MonoBehaviour
         // While the trigger is inactive the self-destruct time keeps sliding forward, so the Decay
         // countdown of 3 seconds only starts once Cont turns true.
         if (!a.Cont)
-            boomTime = (double)(Time.time + Decay);
-        else if (!(boomTime > (double)Time.time))
-            UnityEngine.Object.Destroy(gameObject);
+            boomTime = Time.time + Decay;
+        else if (boomTime <= Time.time)
+            Destroy(gameObject);
         if (a.Cont == p)
         {
             // Clamps the local height to 0 while active, so the enemy never rises above the plane.
-            if (!(transform.localPosition.y <= (double)0))
+            if (transform.localPosition.y > 0)
             {
-                int d = (int)0;
+                int d = 0;
                 Vector3 e = transform.localPosition;
                 float g;
                 e.y = (float)(g = (float)d);
@@ -95,37 +95,37 @@ public class ChaserShooter : MonoBehaviour
         }
         // Lunges happen at most once per Delay seconds; with Delay 8, a lunge at 10s allows the
         // next at 18s.
-        if (!(Time.time < (double)launch))
+        if (Time.time >= launch)
         {
             if (a.Cont == p)
             {
                 // The old velocity is zeroed first so each lunge starts from rest instead of
                 // adding to the last one.
-                rigidbody.velocity = rigidbody.velocity.normalized * (float)0;
+                rigidbody.velocity = rigidbody.velocity.normalized * 0;
                 ((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled = false;
                 // The int overload of Range excludes the max, so the angle is -30 to 29 with the
                 // defaults; the coin flip below may then negate it.
-                Rand = UnityEngine.Random.Range((int)MinAngle, (int)MaxAngle);
-                RandValue = UnityEngine.Random.Range((int)0, (int)2);
-                if ((double)RandValue >= 1)
-                    Rand *= (float)-1;
-                transform.Rotate((float)0, (float)Rand, (float)0);
-                rigidbody.AddRelativeForce(UnityEngine.Vector3.forward * (float)moveSpeed);
-                launch = (double)(Time.time + Delay);
+                Rand = UnityEngine.Random.Range(MinAngle, MaxAngle);
+                RandValue = UnityEngine.Random.Range(0, 2);
+                if (RandValue >= 1)
+                    Rand *= -1;
+                transform.Rotate(0, Rand, 0);
+                rigidbody.AddRelativeForce(Vector3.forward * (float)moveSpeed);
+                launch = Time.time + Delay;
             }
         }
         // LookAt was disabled during the lunge setup so the random turn is not overwritten; it is
         // re-enabled in the same frame.
         if (!((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled)
             ((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled = true;
-        if (!(NextFire > (double)Time.time))
+        if (NextFire <= Time.time)
         {
             if (a.Cont == p)
             {
                 // FireRate 0.1 allows at most ten shots per second, limited further by the frame
                 // rate.
-                NextFire = (double)(Time.time + FireRate);
-                UnityEngine.Object.Instantiate(projectile, pos.transform.position, pos.transform.rotation);
+                NextFire = Time.time + FireRate;
+                Instantiate(projectile, pos.transform.position, pos.transform.rotation);
             }
         }
         WeaponDamage b;
@@ -136,20 +136,20 @@ public class ChaserShooter : MonoBehaviour
         // at the end of the frame.
         if (HitPoints <= 0)
         {
-            UnityEngine.Object.Instantiate(BOOM, gameObject.transform.position, EXP.transform.rotation);
-            ScoreHolder = (GameObject)GameObject.Find("ScoreController");
+            Instantiate(BOOM, gameObject.transform.position, EXP.transform.rotation);
+            ScoreHolder = GameObject.Find("ScoreController");
             c = (Stats)ScoreHolder.GetComponent(typeof(Stats));
             c.score = c.score + Value;
             c.scoreChange = c.scoreChange + Value;
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
         if (BombHit == p)
         {
             // Bomb damage ticks at most every bombRate seconds, 0.25 by default, however many
             // frames report a hit.
-            if (!(Time.time <= (double)nextTicBomb))
+            if (Time.time > nextTicBomb)
             {
-                nextTicBomb = (double)(Time.time + bombRate);
+                nextTicBomb = Time.time + bombRate;
                 HitPoints -= b.BombDam;
             }
         }
@@ -170,11 +170,11 @@ public class ChaserShooter : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider col)
     {
-        if (((Player)col.GetComponent(typeof(Player))) != null)
+        if (col.GetComponent(typeof(Player)) != null)
         {
             Player a = (Player)col.GetComponent(typeof(Player));
             a.GotHit = true;
-            UnityEngine.Object.Destroy((GameObject)gameObject);
+            Destroy(gameObject);
         }
     }
 

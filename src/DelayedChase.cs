@@ -17,8 +17,8 @@ public class DelayedChase : MonoBehaviour
 
     public DelayedChase()
 	{
-		this.Delay = (double)8;
-		this.moveSpeed = (double)1000;
+		this.Delay = 8;
+		this.moveSpeed = 1000;
 	}
 
     public virtual void Awake()
@@ -29,17 +29,17 @@ public class DelayedChase : MonoBehaviour
     {
         bool d = true;
         Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
-        if (!((double)Time.time < (double)launch))
+        if (Time.time >= launch)
         {
             if (a.Cont == d)
             {
                 // Velocity is reset so each lunge begins from rest; LookAt is turned off here and
                 // back on below in the same frame.
-                rigidbody.velocity = rigidbody.velocity.normalized * (float)0;
+                rigidbody.velocity = rigidbody.velocity.normalized * 0;
                 ((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled = false;
-                rigidbody.AddRelativeForce(UnityEngine.Vector3.forward * (float)moveSpeed);
+                rigidbody.AddRelativeForce(Vector3.forward * (float)moveSpeed);
                 // Next lunge no earlier than Delay seconds later, 8 by default.
-                launch = (double)(Time.time + Delay);
+                launch = Time.time + Delay;
             }
         }
         if (!((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled)

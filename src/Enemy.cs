@@ -37,13 +37,13 @@ public class Enemy : MonoBehaviour
         // Removal is checked before this frame's damage is applied, so a lethal tick takes effect
         // one frame later.
         if (HitPoints <= 0)
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         if (OnFire == a)
         {
             // Burn damage is applied at most once per burnRate, 0.5 seconds by default.
-            if (!(Time.time <= (double)nextTicFire))
+            if (Time.time > nextTicFire)
             {
-                nextTicFire = (double)(Time.time + burnRate);
+                nextTicFire = Time.time + burnRate;
                 GotHit2();
             }
         }
@@ -53,9 +53,9 @@ public class Enemy : MonoBehaviour
             OnFire = false;
         if (BombHit == a)
         {
-            if (!(Time.time <= (double)nextTicBomb))
+            if (Time.time > nextTicBomb)
             {
-                nextTicBomb = (double)(Time.time + bombRate);
+                nextTicBomb = Time.time + bombRate;
                 GotHit3();
             }
         }
@@ -74,7 +74,7 @@ public class Enemy : MonoBehaviour
         WeaponDamage a = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
         // flameDam is read by name at run time, so a rename on WeaponDamage breaks only at run
         // time.
-        HitPoints = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", (object)HitPoints, (object)UnityScript.Lang.UnityRuntimeServices.GetProperty((object)a, "flameDam")));
+        HitPoints = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", HitPoints, UnityScript.Lang.UnityRuntimeServices.GetProperty(a, "flameDam")));
     }
 
     public virtual void GotHit3()

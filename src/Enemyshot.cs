@@ -11,20 +11,20 @@ public class Enemyshot : MonoBehaviour
 
     public Enemyshot()
 	{
-		this.Decay = (double)8;
+		this.Decay = 8;
 	}
 
     public virtual void Update()
     {
         // Called every frame, but each call only schedules destruction Decay seconds from now.
-        UnityEngine.Object.Destroy(gameObject, (float)Decay);
+        Destroy(gameObject, (float)Decay);
     }
 
     public virtual void OnTriggerEnter(Collider col)
     {
-        if (((FireControl)col.GetComponent(typeof(FireControl))) != null)
+        if (col.GetComponent(typeof(FireControl)) != null)
         {
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
     }
 

@@ -22,43 +22,43 @@ public class ExplodeShoot : MonoBehaviour
 
     public ExplodeShoot()
 	{
-		this.Decay = (double)3;
+		this.Decay = 3;
 		this.projectileScore = 75;
 	}
 
     public virtual void Awake()
     {
         // The fuse is set once on creation; with Decay 3, a shot spawned at 5s explodes after 8s.
-        BOOM = (double)(Time.time + Decay);
+        BOOM = Time.time + Decay;
     }
 
     public virtual void Update()
     {
-        if (!(Time.time <= (double)BOOM))
+        if (Time.time > BOOM)
         {
             // Pos must be assigned; the explosion spawns at its transform, not at this object.
-            UnityEngine.Object.Instantiate(Explode, pos.transform.position, pos.transform.rotation);
-            UnityEngine.Object.Destroy(gameObject);
+            Instantiate(Explode, pos.transform.position, pos.transform.rotation);
+            Destroy(gameObject);
         }
     }
 
     public virtual void OnTriggerEnter(Collider col)
     {
-        if (((Player)col.GetComponent(typeof(Player))) != null)
+        if (col.GetComponent(typeof(Player)) != null)
         {
             Player a = (Player)col.GetComponent(typeof(Player));
             a.GotHit = true;
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
-        else if (((Bomb)col.GetComponent(typeof(Bomb))) != null)
+        else if (col.GetComponent(typeof(Bomb)) != null)
         {
-            ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score = ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score + projectileScore;
-            UnityEngine.Object.Destroy(gameObject);
+            ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score = ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score + projectileScore;
+            Destroy(gameObject);
         }
-        else if (((Pulsate)col.GetComponent(typeof(Pulsate))) != null)
+        else if (col.GetComponent(typeof(Pulsate)) != null)
         {
-            ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score = ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score + projectileScore;
-            UnityEngine.Object.Destroy(gameObject);
+            ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score = ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score + projectileScore;
+            Destroy(gameObject);
         }
     }
 

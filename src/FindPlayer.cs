@@ -17,7 +17,7 @@ public class FindPlayer : MonoBehaviour
     {
         // Find returns only an active object with this exact name; if there is none, the target
         // stays empty.
-        found = (GameObject)GameObject.Find("Player");
+        found = GameObject.Find("Player");
         ((LookAt)gameObject.GetComponent(typeof(LookAt))).target = found;
     }
 

@@ -25,21 +25,21 @@ public class HitPlayer : MonoBehaviour
     {
         // The Player check comes first, so an object carrying both Player and Bomb counts as a
         // player hit.
-        if (((Player)col.GetComponent(typeof(Player))) != null)
+        if (col.GetComponent(typeof(Player)) != null)
         {
             Player a = (Player)col.GetComponent(typeof(Player));
             a.GotHit = true;
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
-        else if (((Bomb)col.GetComponent(typeof(Bomb))) != null)
+        else if (col.GetComponent(typeof(Bomb)) != null)
         {
-            ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score = ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score + projectileScore;
-            UnityEngine.Object.Destroy(gameObject);
+            ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score = ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score + projectileScore;
+            Destroy(gameObject);
         }
-        else if (((Pulsate)col.GetComponent(typeof(Pulsate))) != null)
+        else if (col.GetComponent(typeof(Pulsate)) != null)
         {
-            ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score = ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score + projectileScore;
-            UnityEngine.Object.Destroy(gameObject);
+            ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score = ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score + projectileScore;
+            Destroy(gameObject);
         }
     }
 

@@ -15,33 +15,33 @@ public class HitPlayerDecay : MonoBehaviour
 
     public HitPlayerDecay()
 	{
-		this.Decay = (double)3;
+		this.Decay = 3;
 		this.projectileScore = 50;
 	}
 
     public virtual void Update()
     {
         // Each frame only schedules removal Decay seconds ahead.
-        UnityEngine.Object.Destroy(gameObject, (float)Decay);
+        Destroy(gameObject, (float)Decay);
     }
 
     public virtual void OnTriggerEnter(Collider col)
     {
-        if (((Player)col.GetComponent(typeof(Player))) != null)
+        if (col.GetComponent(typeof(Player)) != null)
         {
             Player a = (Player)col.GetComponent(typeof(Player));
             a.GotHit = true;
-            UnityEngine.Object.Destroy((GameObject)gameObject);
+            Destroy(gameObject);
         }
-        else if (((Bomb)col.GetComponent(typeof(Bomb))) != null)
+        else if (col.GetComponent(typeof(Bomb)) != null)
         {
-            ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score = ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score + projectileScore;
-            UnityEngine.Object.Destroy((GameObject)gameObject);
+            ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score = ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score + projectileScore;
+            Destroy(gameObject);
         }
-        else if (((Pulsate)col.GetComponent(typeof(Pulsate))) != null)
+        else if (col.GetComponent(typeof(Pulsate)) != null)
         {
-            ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score = ((Stats)((GameObject)GameObject.Find("ScoreController")).GetComponent(typeof(Stats))).score + projectileScore;
-            UnityEngine.Object.Destroy((GameObject)gameObject);
+            ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score = ((Stats)GameObject.Find("ScoreController").GetComponent(typeof(Stats))).score + projectileScore;
+            Destroy(gameObject);
         }
     }
 

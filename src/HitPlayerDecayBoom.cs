@@ -17,36 +17,36 @@ public class HitPlayerDecayBoom : MonoBehaviour
 
     public HitPlayerDecayBoom()
 	{
-		this.Decay = (double)3;
+		this.Decay = 3;
 	}
 
     public virtual void Awake()
     {
         // The timer runs from creation; Decay changed after Awake has no effect.
-        boomTime = (double)(Time.time + Decay);
+        boomTime = Time.time + Decay;
     }
 
     public virtual void Update()
     {
         // Explodes on the first frame where Time.time reaches boomTime.
-        if (!(boomTime > (double)Time.time))
+        if (boomTime <= Time.time)
         {
-            UnityEngine.Object.Instantiate(BOOM, gameObject.transform.position, gameObject.transform.rotation);
-            UnityEngine.Object.Destroy(gameObject);
+            Instantiate(BOOM, gameObject.transform.position, gameObject.transform.rotation);
+            Destroy(gameObject);
         }
     }
 
     public virtual void OnTriggerEnter(Collider col)
     {
-        if (((Player)col.GetComponent(typeof(Player))) != null)
+        if (col.GetComponent(typeof(Player)) != null)
         {
             Player a = (Player)col.GetComponent(typeof(Player));
             a.GotHit = true;
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
-        else if (((Bomb)col.GetComponent(typeof(Bomb))) != null)
+        else if (col.GetComponent(typeof(Bomb)) != null)
         {
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
     }
 

@@ -49,8 +49,8 @@ public class Level2Miniboss : MonoBehaviour
 		this.HitPoints = 3;
 		this.burnRate = 0.5f;
 		this.bombRate = 0.25f;
-		this.RotationSpeed = (double)300;
-		this.FireRate = (double)0.3f;
+		this.RotationSpeed = 300;
+		this.FireRate = 0.3f;
 		this.Value = 500;
 	}
 
@@ -60,33 +60,33 @@ public class Level2Miniboss : MonoBehaviour
         Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
         // Turns at RotationSpeed degrees per second, 300 by default, scaled by frame time.
         if (a.Cont == c)
-            transform.Rotate((float)0, (float)(RotationSpeed * Time.deltaTime), (float)0);
+            transform.Rotate(0, (float)(RotationSpeed * Time.deltaTime), 0);
         // FireRate 0.3 gives about three shots per second while active.
-        if (!(NextFire > (double)Time.time))
+        if (NextFire <= Time.time)
         {
             if (a.Cont == c)
             {
-                NextFire = (double)(Time.time + FireRate);
-                UnityEngine.Object.Instantiate(projectile, pos.transform.position, pos.transform.rotation);
+                NextFire = Time.time + FireRate;
+                Instantiate(projectile, pos.transform.position, pos.transform.rotation);
             }
         }
         // Death is checked before this frame's burn and bomb ticks, so those land a frame later.
         if (HitPoints <= 0)
         {
-            UnityEngine.Object.Instantiate(BOOM, gameObject.transform.position, gameObject.transform.rotation);
+            Instantiate(BOOM, gameObject.transform.position, gameObject.transform.rotation);
             // Each miniboss death adds 1 to enable; Boss must carry BossControls2.
             BossControls2 b = (BossControls2)Boss.GetComponent(typeof(BossControls2));
             // If Destroy is delayed past this frame, the check runs again and enable rises by more
             // than 1.
             b.enable = b.enable + 1;
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
         if (OnFire == c)
         {
-            if (!(Time.time <= (double)nextTicFire))
+            if (Time.time > nextTicFire)
             {
                 // Burn ticks every burnRate, 0.5 seconds, while OnFire is set each frame.
-                nextTicFire = (double)(Time.time + burnRate);
+                nextTicFire = Time.time + burnRate;
                 GotHit2();
             }
         }
@@ -94,9 +94,9 @@ public class Level2Miniboss : MonoBehaviour
             OnFire = false;
         if (BombHit == c)
         {
-            if (!(Time.time <= (double)nextTicBomb))
+            if (Time.time > nextTicBomb)
             {
-                nextTicBomb = (double)(Time.time + bombRate);
+                nextTicBomb = Time.time + bombRate;
                 GotHit3();
             }
         }
@@ -115,7 +115,7 @@ public class Level2Miniboss : MonoBehaviour
     {
         WeaponDamage a = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
         // flameDam is looked up by name at run time.
-        HitPoints = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", (object)HitPoints, (object)UnityScript.Lang.UnityRuntimeServices.GetProperty((object)a, "flameDam")));
+        HitPoints = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", HitPoints, UnityScript.Lang.UnityRuntimeServices.GetProperty(a, "flameDam")));
     }
 
     public virtual void GotHit3()

@@ -17,7 +17,7 @@ public class Obsticle : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider col)
     {
-        if (((Player)col.GetComponent(typeof(Player))) != null)
+        if (col.GetComponent(typeof(Player)) != null)
         {
             Player a = (Player)col.GetComponent(typeof(Player));
             // The obstacle stays, so every new trigger entry by the player flags another hit.

@@ -62,8 +62,8 @@ public class PulseShoot : MonoBehaviour
 		this.HitPoints = 3;
 		this.burnRate = 0.5f;
 		this.bombRate = 0.25f;
-		this.FireRate = (double)0.1f;
-		this.Decay = (double)3;
+		this.FireRate = 0.1f;
+		this.Decay = 3;
 		this.Value = 100;
 	}
 
@@ -74,15 +74,15 @@ public class PulseShoot : MonoBehaviour
         // While inactive the self-destruct time keeps moving ahead; it counts down only while Cont
         // stays true.
         if (!a.Cont)
-            boomTime = (double)(Time.time + Decay);
-        else if (!(boomTime > (double)Time.time))
-            UnityEngine.Object.Destroy(gameObject);
+            boomTime = Time.time + Decay;
+        else if (boomTime <= Time.time)
+            Destroy(gameObject);
         if (a.Cont == m)
         {
             // Local height is clamped down to 2, so the object never sits above y = 2.
-            if (!(transform.localPosition.y <= (double)2))
+            if (transform.localPosition.y > 2)
             {
-                int c = (int)2;
+                int c = 2;
                 Vector3 d = transform.localPosition;
                 float f;
                 d.y = (float)(f = (float)c);
@@ -96,34 +96,34 @@ public class PulseShoot : MonoBehaviour
         {
             // The explosion uses EXP's rotation, so EXP must be assigned even though it is not
             // spawned.
-            UnityEngine.Object.Instantiate(BOOM, gameObject.transform.position, EXP.transform.rotation);
-            ScoreHolder = (GameObject)GameObject.Find("ScoreController");
+            Instantiate(BOOM, gameObject.transform.position, EXP.transform.rotation);
+            ScoreHolder = GameObject.Find("ScoreController");
             b = (Stats)ScoreHolder.GetComponent(typeof(Stats));
             b.score = b.score + Value;
             b.scoreChange = b.scoreChange + Value;
-            UnityEngine.Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
         // Each volley spawns six projectiles, up to ten volleys per second with FireRate 0.1.
-        if (!(NextFire > (double)Time.time))
+        if (NextFire <= Time.time)
         {
             if (a.Cont == m)
             {
                 // pos1 to pos6 must all be assigned or the volley fails partway.
-                NextFire = (double)(Time.time + FireRate);
-                UnityEngine.Object.Instantiate(projectile, pos1.transform.position, pos1.transform.rotation);
-                UnityEngine.Object.Instantiate(projectile, pos2.transform.position, pos2.transform.rotation);
-                UnityEngine.Object.Instantiate(projectile, pos3.transform.position, pos3.transform.rotation);
-                UnityEngine.Object.Instantiate(projectile, pos4.transform.position, pos4.transform.rotation);
-                UnityEngine.Object.Instantiate(projectile, pos5.transform.position, pos5.transform.rotation);
-                UnityEngine.Object.Instantiate(projectile, pos6.transform.position, pos6.transform.rotation);
+                NextFire = Time.time + FireRate;
+                Instantiate(projectile, pos1.transform.position, pos1.transform.rotation);
+                Instantiate(projectile, pos2.transform.position, pos2.transform.rotation);
+                Instantiate(projectile, pos3.transform.position, pos3.transform.rotation);
+                Instantiate(projectile, pos4.transform.position, pos4.transform.rotation);
+                Instantiate(projectile, pos5.transform.position, pos5.transform.rotation);
+                Instantiate(projectile, pos6.transform.position, pos6.transform.rotation);
             }
         }
         if (OnFire == m)
         {
             // Burn damage every burnRate, 0.5 seconds, while OnFire keeps being set.
-            if (!(Time.time <= (double)nextTicFire))
+            if (Time.time > nextTicFire)
             {
-                nextTicFire = (double)(Time.time + burnRate);
+                nextTicFire = Time.time + burnRate;
                 GotHit2();
             }
         }
@@ -131,9 +131,9 @@ public class PulseShoot : MonoBehaviour
             OnFire = false;
         if (BombHit == m)
         {
-            if (!(Time.time <= (double)nextTicBomb))
+            if (Time.time > nextTicBomb)
             {
-                nextTicBomb = (double)(Time.time + bombRate);
+                nextTicBomb = Time.time + bombRate;
                 GotHit3();
             }
         }
@@ -152,7 +152,7 @@ public class PulseShoot : MonoBehaviour
     {
         WeaponDamage a = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
         // flameDam is resolved by name at run time, not at compile time.
-        HitPoints = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", (object)HitPoints, (object)UnityScript.Lang.UnityRuntimeServices.GetProperty((object)a, "flameDam")));
+        HitPoints = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Subtraction", HitPoints, UnityScript.Lang.UnityRuntimeServices.GetProperty(a, "flameDam")));
     }
 
     public virtual void GotHit3()

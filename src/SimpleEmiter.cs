@@ -21,7 +21,7 @@ public class SimpleEmiter : MonoBehaviour
 
     public SimpleEmiter()
 	{
-		this.fireRate = (double)1;
+		this.fireRate = 1;
 	}
 
     public virtual void Update()
@@ -32,15 +32,15 @@ public class SimpleEmiter : MonoBehaviour
         Trigger b = (Trigger)Disabler.GetComponent(typeof(Trigger));
         // nextFire advances only when a shot is fired, so the first shot after enabling comes at
         // once.
-        if (!(Time.time <= (double)nextFire))
+        if (Time.time > nextFire)
         {
             if (a.Cont == c)
             {
                 // Disabler overrides Enabler; once its Cont is true, firing stops.
                 if (!b.Cont)
                 {
-                    nextFire = (double)(Time.time + fireRate);
-                    UnityEngine.Object.Instantiate(projectile1, pos1.transform.position, pos1.transform.rotation);
+                    nextFire = Time.time + fireRate;
+                    Instantiate(projectile1, pos1.transform.position, pos1.transform.rotation);
                 }
             }
         }
