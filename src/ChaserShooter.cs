@@ -71,33 +71,29 @@ public class ChaserShooter : MonoBehaviour
 
     public virtual void Update()
     {
-        bool p = true;
         // Enabler must carry a Trigger component; the cast fails otherwise.
-        Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
+        Trigger enabler = (Trigger)Enabler.GetComponent(typeof(Trigger));
         // While the trigger is inactive the self-destruct time keeps sliding forward, so the Decay
         // countdown of 3 seconds only starts once Cont turns true.
-        if (!a.Cont)
+        if (!enabler.Cont)
             boomTime = Time.time + Decay;
         else if (boomTime <= Time.time)
             Destroy(gameObject);
-        if (a.Cont == p)
+        if (enabler.Cont)
         {
             // Clamps the local height to 0 while active, so the enemy never rises above the plane.
             if (transform.localPosition.y > 0)
             {
-                int d = 0;
-                Vector3 e = transform.localPosition;
-                float g;
-                e.y = (float)(g = (float)d);
-                Vector3 h;
-                transform.localPosition = h = e;
+                Vector3 holder = transform.localPosition;
+                holder.y = 0;
+                transform.localPosition = holder;
             }
         }
         // Lunges happen at most once per Delay seconds; with Delay 8, a lunge at 10s allows the
         // next at 18s.
         if (Time.time >= launch)
         {
-            if (a.Cont == p)
+            if (enabler.Cont)
             {
                 // The old velocity is zeroed first so each lunge starts from rest instead of
                 // adding to the last one.
@@ -120,7 +116,7 @@ public class ChaserShooter : MonoBehaviour
             ((LookAt)gameObject.GetComponent(typeof(LookAt))).enabled = true;
         if (NextFire <= Time.time)
         {
-            if (a.Cont == p)
+            if (enabler.Cont)
             {
                 // FireRate 0.1 allows at most ten shots per second, limited further by the frame
                 // rate.
@@ -128,34 +124,32 @@ public class ChaserShooter : MonoBehaviour
                 Instantiate(projectile, pos.transform.position, pos.transform.rotation);
             }
         }
-        WeaponDamage b;
-        Stats c;
         // The player reference must carry a WeaponDamage component before any damage is read.
-        b = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
+        WeaponDamage Data = (WeaponDamage)player.GetComponent(typeof(WeaponDamage));
         // The score is awarded in the frame HitPoints reaches zero or below; Destroy takes effect
         // at the end of the frame.
         if (HitPoints <= 0)
         {
             Instantiate(BOOM, gameObject.transform.position, EXP.transform.rotation);
             ScoreHolder = GameObject.Find("ScoreController");
-            c = (Stats)ScoreHolder.GetComponent(typeof(Stats));
-            c.score = c.score + Value;
-            c.scoreChange = c.scoreChange + Value;
+            Stats ScoreController = (Stats)ScoreHolder.GetComponent(typeof(Stats));
+            ScoreController.score = ScoreController.score + Value;
+            ScoreController.scoreChange = ScoreController.scoreChange + Value;
             Destroy(gameObject);
         }
-        if (BombHit == p)
+        if (BombHit)
         {
             // Bomb damage ticks at most every bombRate seconds, 0.25 by default, however many
             // frames report a hit.
             if (Time.time > nextTicBomb)
             {
                 nextTicBomb = Time.time + bombRate;
-                HitPoints -= b.BombDam;
+                HitPoints -= Data.BombDam;
             }
         }
         // BombHit is cleared every frame, so the bomb must set it again each frame to keep dealing
         // damage.
-        if (BombHit == p)
+        if (BombHit)
             BombHit = false;
     }
 

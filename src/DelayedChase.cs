@@ -27,11 +27,10 @@ public class DelayedChase : MonoBehaviour
 
     public virtual void Update()
     {
-        bool d = true;
-        Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
+        Trigger enabler = (Trigger)Enabler.GetComponent(typeof(Trigger));
         if (Time.time >= launch)
         {
-            if (a.Cont == d)
+            if (enabler.Cont)
             {
                 // Velocity is reset so each lunge begins from rest; LookAt is turned off here and
                 // back on below in the same frame.

@@ -33,12 +33,11 @@ public class Enemy : MonoBehaviour
 
     public virtual void Update()
     {
-        bool a = true;
         // Removal is checked before this frame's damage is applied, so a lethal tick takes effect
         // one frame later.
         if (HitPoints <= 0)
             Destroy(gameObject);
-        if (OnFire == a)
+        if (OnFire)
         {
             // Burn damage is applied at most once per burnRate, 0.5 seconds by default.
             if (Time.time > nextTicFire)
@@ -49,9 +48,9 @@ public class Enemy : MonoBehaviour
         }
         // OnFire and BombHit are cleared each frame and must be set again by their source to keep
         // ticking.
-        if (OnFire == a)
+        if (OnFire)
             OnFire = false;
-        if (BombHit == a)
+        if (BombHit)
         {
             if (Time.time > nextTicBomb)
             {
@@ -59,7 +58,7 @@ public class Enemy : MonoBehaviour
                 GotHit3();
             }
         }
-        if (BombHit == a)
+        if (BombHit)
             BombHit = false;
     }
 

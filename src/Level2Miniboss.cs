@@ -56,15 +56,14 @@ public class Level2Miniboss : MonoBehaviour
 
     public virtual void Update()
     {
-        bool c = true;
-        Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
+        Trigger enabler = (Trigger)Enabler.GetComponent(typeof(Trigger));
         // Turns at RotationSpeed degrees per second, 300 by default, scaled by frame time.
-        if (a.Cont == c)
+        if (enabler.Cont)
             transform.Rotate(0, (float)(RotationSpeed * Time.deltaTime), 0);
         // FireRate 0.3 gives about three shots per second while active.
         if (NextFire <= Time.time)
         {
-            if (a.Cont == c)
+            if (enabler.Cont)
             {
                 NextFire = Time.time + FireRate;
                 Instantiate(projectile, pos.transform.position, pos.transform.rotation);
@@ -75,13 +74,13 @@ public class Level2Miniboss : MonoBehaviour
         {
             Instantiate(BOOM, gameObject.transform.position, gameObject.transform.rotation);
             // Each miniboss death adds 1 to enable; Boss must carry BossControls2.
-            BossControls2 b = (BossControls2)Boss.GetComponent(typeof(BossControls2));
+            BossControls2 BossScript = (BossControls2)Boss.GetComponent(typeof(BossControls2));
             // If Destroy is delayed past this frame, the check runs again and enable rises by more
             // than 1.
-            b.enable = b.enable + 1;
+            BossScript.enable = BossScript.enable + 1;
             Destroy(gameObject);
         }
-        if (OnFire == c)
+        if (OnFire)
         {
             if (Time.time > nextTicFire)
             {
@@ -90,9 +89,9 @@ public class Level2Miniboss : MonoBehaviour
                 GotHit2();
             }
         }
-        if (OnFire == c)
+        if (OnFire)
             OnFire = false;
-        if (BombHit == c)
+        if (BombHit)
         {
             if (Time.time > nextTicBomb)
             {
@@ -101,7 +100,7 @@ public class Level2Miniboss : MonoBehaviour
             }
         }
         // Cleared every frame so the bomb must keep reporting contact.
-        if (BombHit == c)
+        if (BombHit)
             BombHit = false;
     }
 

@@ -69,28 +69,23 @@ public class PulseShoot : MonoBehaviour
 
     public virtual void Update()
     {
-        bool m = true;
-        Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
+        Trigger enabler = (Trigger)Enabler.GetComponent(typeof(Trigger));
         // While inactive the self-destruct time keeps moving ahead; it counts down only while Cont
         // stays true.
-        if (!a.Cont)
+        if (!enabler.Cont)
             boomTime = Time.time + Decay;
         else if (boomTime <= Time.time)
             Destroy(gameObject);
-        if (a.Cont == m)
+        if (enabler.Cont)
         {
             // Local height is clamped down to 2, so the object never sits above y = 2.
             if (transform.localPosition.y > 2)
             {
-                int c = 2;
-                Vector3 d = transform.localPosition;
-                float f;
-                d.y = (float)(f = (float)c);
-                Vector3 g;
-                transform.localPosition = g = d;
+                Vector3 holder = transform.localPosition;
+                holder.y = 2;
+                transform.localPosition = holder;
             }
         }
-        Stats b;
         // Points go to both score and scoreChange; Value defaults to 100.
         if (HitPoints <= 0)
         {
@@ -98,15 +93,15 @@ public class PulseShoot : MonoBehaviour
             // spawned.
             Instantiate(BOOM, gameObject.transform.position, EXP.transform.rotation);
             ScoreHolder = GameObject.Find("ScoreController");
-            b = (Stats)ScoreHolder.GetComponent(typeof(Stats));
-            b.score = b.score + Value;
-            b.scoreChange = b.scoreChange + Value;
+            Stats ScoreController = (Stats)ScoreHolder.GetComponent(typeof(Stats));
+            ScoreController.score = ScoreController.score + Value;
+            ScoreController.scoreChange = ScoreController.scoreChange + Value;
             Destroy(gameObject);
         }
         // Each volley spawns six projectiles, up to ten volleys per second with FireRate 0.1.
         if (NextFire <= Time.time)
         {
-            if (a.Cont == m)
+            if (enabler.Cont)
             {
                 // pos1 to pos6 must all be assigned or the volley fails partway.
                 NextFire = Time.time + FireRate;
@@ -118,7 +113,7 @@ public class PulseShoot : MonoBehaviour
                 Instantiate(projectile, pos6.transform.position, pos6.transform.rotation);
             }
         }
-        if (OnFire == m)
+        if (OnFire)
         {
             // Burn damage every burnRate, 0.5 seconds, while OnFire keeps being set.
             if (Time.time > nextTicFire)
@@ -127,9 +122,9 @@ public class PulseShoot : MonoBehaviour
                 GotHit2();
             }
         }
-        if (OnFire == m)
+        if (OnFire)
             OnFire = false;
-        if (BombHit == m)
+        if (BombHit)
         {
             if (Time.time > nextTicBomb)
             {
@@ -138,7 +133,7 @@ public class PulseShoot : MonoBehaviour
             }
         }
         // Bomb flag is cleared each frame; a held bomb contact deals damage every 0.25 seconds.
-        if (BombHit == m)
+        if (BombHit)
             BombHit = false;
     }
 

@@ -26,18 +26,17 @@ public class SimpleEmiter : MonoBehaviour
 
     public virtual void Update()
     {
-        bool c = true;
-        Trigger a = (Trigger)Enabler.GetComponent(typeof(Trigger));
+        Trigger enabler = (Trigger)Enabler.GetComponent(typeof(Trigger));
         // Both Enabler and Disabler must carry a Trigger component.
-        Trigger b = (Trigger)Disabler.GetComponent(typeof(Trigger));
+        Trigger disabler = (Trigger)Disabler.GetComponent(typeof(Trigger));
         // nextFire advances only when a shot is fired, so the first shot after enabling comes at
         // once.
         if (Time.time > nextFire)
         {
-            if (a.Cont == c)
+            if (enabler.Cont)
             {
                 // Disabler overrides Enabler; once its Cont is true, firing stops.
-                if (!b.Cont)
+                if (!disabler.Cont)
                 {
                     nextFire = Time.time + fireRate;
                     Instantiate(projectile1, pos1.transform.position, pos1.transform.rotation);
