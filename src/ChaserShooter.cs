@@ -166,8 +166,8 @@ public class ChaserShooter : MonoBehaviour
     {
         if (col.GetComponent(typeof(Player)) != null)
         {
-            Player a = (Player)col.GetComponent(typeof(Player));
-            a.GotHit = true;
+            Player Ship = (Player)col.GetComponent(typeof(Player));
+            Ship.GotHit = true;
             Destroy(gameObject);
         }
     }

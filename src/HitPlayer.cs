@@ -27,8 +27,8 @@ public class HitPlayer : MonoBehaviour
         // player hit.
         if (col.GetComponent(typeof(Player)) != null)
         {
-            Player a = (Player)col.GetComponent(typeof(Player));
-            a.GotHit = true;
+            Player Ship = (Player)col.GetComponent(typeof(Player));
+            Ship.GotHit = true;
             Destroy(gameObject);
         }
         else if (col.GetComponent(typeof(Bomb)) != null)

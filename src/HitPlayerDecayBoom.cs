@@ -40,8 +40,8 @@ public class HitPlayerDecayBoom : MonoBehaviour
     {
         if (col.GetComponent(typeof(Player)) != null)
         {
-            Player a = (Player)col.GetComponent(typeof(Player));
-            a.GotHit = true;
+            Player Ship = (Player)col.GetComponent(typeof(Player));
+            Ship.GotHit = true;
             Destroy(gameObject);
         }
         else if (col.GetComponent(typeof(Bomb)) != null)

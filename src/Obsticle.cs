@@ -19,9 +19,9 @@ public class Obsticle : MonoBehaviour
     {
         if (col.GetComponent(typeof(Player)) != null)
         {
-            Player a = (Player)col.GetComponent(typeof(Player));
+            Player Ship = (Player)col.GetComponent(typeof(Player));
             // The obstacle stays, so every new trigger entry by the player flags another hit.
-            a.GotHit = true;
+            Ship.GotHit = true;
         }
     }
 
