@@ -27,13 +27,13 @@ public class Strafer : MonoBehaviour {
 		
 		
 		
-		Trigger trigger = (Trigger)Enabler.GetComponent (typeof(Trigger));
+		Trigger enabler = (Trigger)Enabler.GetComponent (typeof(Trigger));
 		
-		Trigger trigger1 = (Trigger)Disabler.GetComponent (typeof(Trigger));
+		Trigger disabler = (Trigger)Disabler.GetComponent (typeof(Trigger));
 		
 		// Disabler takes priority: movement stops as soon as it is set, even if Enabler is still
 		// on.
-		if (trigger.Cont == b && !trigger1.Cont) {
+		if (enabler.Cont == b && !disabler.Cont) {
 			
 			transform.Translate (0, 0, (float)(ForwardSpeed * Time.deltaTime));
 			
@@ -72,7 +72,7 @@ public class Strafer : MonoBehaviour {
 			
 		}
 		
-		if (trigger1.Cont == b) 
+		if (disabler.Cont == b) 
 		{
 			
 			Destroy (gameObject);
